@@ -21,9 +21,9 @@ while ((line = Console.ReadLine()) != null)
     string shown = SceneManager.GetActiveScene().name;
     foreach (GameObject go in GameObject.scene.Where(go => go.activeSelf))
     {
-        Rigidbody2D body = go.components.OfType<Rigidbody2D>().FirstOrDefault();
+        Rigidbody2D body = go.GetComponent<Rigidbody2D>();
         body?.velocity.y -= 9.81f * Time.deltaTime;
-        shown += $" {go.name}({go.transform.position.x:F2},{go.transform.position.y:F2}){go.components.OfType<Text>().FirstOrDefault()?.text ?? (body == null ? "" : $"^{body.velocity.y:F2}")}";
+        shown += $" {go.name}({go.transform.position.x:F2},{go.transform.position.y:F2}){go.GetComponent<Text>()?.text ?? (body == null ? "" : $"^{body.velocity.y:F2}")}";
     }
     Console.WriteLine(shown);
 }

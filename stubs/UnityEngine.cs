@@ -80,13 +80,15 @@ namespace UnityEngine
             components.Add(new T { gameObject = this });
             return (T)components[^1];
         }
+
+        public T GetComponent<T>() where T : Component => components.Find(c => c is T) as T;
     }
 
     public class Component : Object
     {
         public GameObject gameObject;
         public Transform transform => gameObject.transform;
-        public T GetComponent<T>() where T : Component => gameObject.components.Find(c => c is T) as T;
+        public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 
         public void SendMessage(string methodName, object value = null)
         {
